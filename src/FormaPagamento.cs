@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class FormaPagamento
+    {
+        public int FormaPagamento_ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class Page
+    {
+        public int Page_ID { get; set; }
+    }
+}

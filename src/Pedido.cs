@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class Pedido
+    {
+        public int Pedido_ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class PedidoItem
+    {
+        public int PedidoItem_ID { get; set; }
+    }
+}

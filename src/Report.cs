@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class Report
+    {
+        public int Report_ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class TipoCategoria
+    {
+        public int TipoCategoria_ID { get; set; }
+    }
+}

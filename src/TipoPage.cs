@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class TipoPage
+    {
+        public int TipoPage_ID { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class Users
+    {
+        public string UserId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Data.Models
+{
+    public partial class Video
+    {
+        public int Video_ID { get; set; }
+    }
+}
