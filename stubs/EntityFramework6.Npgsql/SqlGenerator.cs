@@ -24,7 +24,7 @@ namespace EntityFramework6.Npgsql
         private sealed class Select
         {
             public string From, Where, GroupBy, OrderBy, Limit, Offset;
-            public bool Distinct, Grouped;
+            public bool Grouped;
             public List<Column> Columns;
         }
 
@@ -116,8 +116,7 @@ namespace EntityFramework6.Npgsql
 
         private string Render(Select select)
         {
-            return "SELECT " + (select.Distinct ? "DISTINCT " : "")
-                + string.Join(", ", select.Columns.Select((c, i) => c.Sql + " AS c" + i))
+            return "SELECT " + string.Join(", ", select.Columns.Select((c, i) => c.Sql + " AS c" + i))
                 + (select.From == null ? "" : " FROM " + select.From)
                 + (select.Where == null ? "" : " WHERE " + select.Where)
                 + (select.GroupBy == null ? "" : " GROUP BY " + select.GroupBy)
@@ -158,7 +157,7 @@ namespace EntityFramework6.Npgsql
 
         private static bool Limited(Select select)
         {
-            return select.Limit != null || select.Offset != null || select.Distinct;
+            return select.Limit != null || select.Offset != null;
         }
 
         private Select Relation(DbExpression expression)
@@ -186,7 +185,7 @@ namespace EntityFramework6.Npgsql
                 case DbExpressionKind.Project:
                 {
                     var project = (DbProjectExpression)expression;
-                    var select = Input(project.Input, s => s.Distinct);
+                    var select = Input(project.Input, s => false);
                     select.Columns = Shape(project.Projection);
                     return select;
                 }
@@ -213,35 +212,18 @@ namespace EntityFramework6.Npgsql
                     select.Limit = Scalar(limit.Limit);
                     return select;
                 }
-                case DbExpressionKind.Distinct:
-                {
-                    var select = Relation(((DbUnaryExpression)expression).Argument);
-                    if (Limited(select) || select.OrderBy != null) select = Wrap(select);
-                    select.Distinct = true;
-                    return select;
-                }
                 case DbExpressionKind.InnerJoin:
                 case DbExpressionKind.LeftOuterJoin:
-                case DbExpressionKind.FullOuterJoin:
                 {
                     var join = (DbJoinExpression)expression;
-                    var from = FromItem(join.Left) + (expression.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN "
-                        : expression.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " FULL OUTER JOIN ")
+                    var from = FromItem(join.Left) + (expression.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN " : " LEFT OUTER JOIN ")
                         + FromItem(join.Right) + " ON " + Scalar(join.JoinCondition);
-                    return Joined(from, join.Left, join.Right);
-                }
-                case DbExpressionKind.CrossJoin:
-                {
-                    var inputs = ((DbCrossJoinExpression)expression).Inputs;
-                    return Joined(string.Join(" CROSS JOIN ", inputs.Select(FromItem).ToList()), inputs.ToArray());
-                }
-                case DbExpressionKind.CrossApply:
-                case DbExpressionKind.OuterApply:
-                {
-                    var apply = (DbApplyExpression)expression;
-                    var from = FromItem(apply.Input) + (expression.ExpressionKind == DbExpressionKind.CrossApply ? " CROSS JOIN LATERAL " : " LEFT OUTER JOIN LATERAL ")
-                        + FromItem(apply.Apply) + (expression.ExpressionKind == DbExpressionKind.CrossApply ? "" : " ON TRUE");
-                    return Joined(from, apply.Input, apply.Apply);
+                    return new Select
+                    {
+                        From = from,
+                        Columns = new[] { join.Left, join.Right }.SelectMany(input => _variables[input.VariableName]
+                            .Select(c => new Column { Path = c.Path == "" ? input.VariableName : input.VariableName + "." + c.Path, Sql = c.Sql })).ToList(),
+                    };
                 }
                 case DbExpressionKind.GroupBy:
                 {
@@ -252,7 +234,7 @@ namespace EntityFramework6.Npgsql
                     var names = ((RowType)((CollectionType)group.ResultType.EdmType).TypeUsage.EdmType).Properties;
                     var keys = group.Keys.Select(Scalar).ToList();
                     var aggregates = group.Aggregates.Cast<DbFunctionAggregate>().Select(a => string.Format("CAST({0}({1}{2}) AS {3})",
-                        a.Function.Name == "BigCount" ? "count" : a.Function.Name, a.Distinct ? "DISTINCT " : "",
+                        a.Function.Name, a.Distinct ? "DISTINCT " : "",
                         string.Join(", ", a.Arguments.Select(Scalar)), StoreType(a.ResultType)));
                     select.Columns = keys.Concat(aggregates).Select((sql, i) => new Column { Path = names[i].Name, Sql = sql }).ToList();
                     select.GroupBy = keys.Count == 0 ? null : string.Join(", ", keys);
@@ -265,16 +247,6 @@ namespace EntityFramework6.Npgsql
                 default:
                     throw new NotSupportedException("The PostgreSQL stand-in does not translate " + expression.ExpressionKind + " as a relation.");
             }
-        }
-
-        private Select Joined(string from, params DbExpressionBinding[] inputs)
-        {
-            return new Select
-            {
-                From = from,
-                Columns = inputs.SelectMany(input => _variables[input.VariableName]
-                    .Select(c => new Column { Path = c.Path == "" ? input.VariableName : input.VariableName + "." + c.Path, Sql = c.Sql })).ToList(),
-            };
         }
 
         private string OrderBy(IEnumerable<DbSortClause> keys)
@@ -333,13 +305,6 @@ namespace EntityFramework6.Npgsql
                 case DbExpressionKind.GreaterThanOrEquals: return Binary(expression, ">=");
                 case DbExpressionKind.And: return Binary(expression, "AND");
                 case DbExpressionKind.Or: return Binary(expression, "OR");
-                case DbExpressionKind.Plus: return Binary(expression, "+");
-                case DbExpressionKind.Minus: return Binary(expression, "-");
-                case DbExpressionKind.Multiply: return Binary(expression, "*");
-                case DbExpressionKind.Divide: return Binary(expression, "/");
-                case DbExpressionKind.Modulo: return Binary(expression, "%");
-                case DbExpressionKind.UnaryMinus:
-                    return "(-" + Scalar(((DbArithmeticExpression)expression).Arguments[0]) + ")";
                 case DbExpressionKind.Not:
                     return "(NOT " + Scalar(((DbNotExpression)expression).Argument) + ")";
                 case DbExpressionKind.IsNull:
@@ -357,21 +322,16 @@ namespace EntityFramework6.Npgsql
                     return "(CASE" + string.Concat(@case.When.Select((when, i) => " WHEN " + Scalar(when) + " THEN " + Scalar(@case.Then[i])))
                         + " ELSE " + Scalar(@case.Else) + " END)";
                 }
-                case DbExpressionKind.Cast:
-                    return "CAST(" + Scalar(((DbCastExpression)expression).Argument) + " AS " + StoreType(expression.ResultType) + ")";
                 case DbExpressionKind.IsEmpty:
                     return "NOT EXISTS (" + Render(Relation(((DbIsEmptyExpression)expression).Argument)) + ")";
-                case DbExpressionKind.Element:
-                    return "(" + Render(Relation(((DbElementExpression)expression).Argument)) + ")";
             }
             throw new NotSupportedException("The PostgreSQL stand-in does not translate " + expression.ExpressionKind + ".");
         }
 
         private string Binary(DbExpression expression, string op)
         {
-            var binary = expression as DbBinaryExpression;
-            var arguments = binary != null ? new[] { binary.Left, binary.Right } : ((DbArithmeticExpression)expression).Arguments.ToArray();
-            return "(" + Scalar(arguments[0]) + " " + op + " " + Scalar(arguments[1]) + ")";
+            var binary = (DbBinaryExpression)expression;
+            return "(" + Scalar(binary.Left) + " " + op + " " + Scalar(binary.Right) + ")";
         }
     }
 }
