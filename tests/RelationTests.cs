@@ -3,6 +3,7 @@ using Data.Repositories;
 using System;
 using System.Linq;
 using Xunit;
+using static Data.Tests.RepositoryTests;
 
 namespace Data.Tests
 {
@@ -11,17 +12,6 @@ namespace Data.Tests
     /// </summary>
     public class RelationTests
     {
-        private static T Saved<T>(T obj) where T : class
-        {
-            using (var repository = new GenericRepository<T>()) repository.Save(obj);
-            return obj;
-        }
-
-        private static T Read<T>(GenericRepository<T> repository, Func<T, int> key, int value) where T : class
-        {
-            return repository.GetAll().Single(o => key(o) == value);
-        }
-
         [Fact]
         public void Categoria2_is_the_parent_and_Categoria1_the_children()
         {
@@ -65,8 +55,8 @@ namespace Data.Tests
             }
             using (var repository = new GenericRepository<Cliente>())
             {
-                var readUsuario = Read(repository, c => c.Cliente_ID, usuario.Cliente_ID);
-                var readDental = Read(repository, c => c.Cliente_ID, dental.Cliente_ID);
+                var readUsuario = repository.FindBy(c => c.Cliente_ID == usuario.Cliente_ID).Single();
+                var readDental = repository.FindBy(c => c.Cliente_ID == dental.Cliente_ID).Single();
                 Assert.Equal(new[] { emitido.VoucherEmitido_ID }, readUsuario.VoucherEmitido.Select(v => v.VoucherEmitido_ID));
                 Assert.Empty(readUsuario.VoucherEmitido1);
                 Assert.Equal(new[] { emitido.VoucherEmitido_ID }, readDental.VoucherEmitido1.Select(v => v.VoucherEmitido_ID));
@@ -75,7 +65,7 @@ namespace Data.Tests
             }
             using (var repository = new GenericRepository<ClienteEvento>())
             {
-                var read = Read(repository, e => e.ClienteEventoID, clienteEvento.ClienteEventoID);
+                var read = repository.FindBy(e => e.ClienteEventoID == clienteEvento.ClienteEventoID).Single();
                 Assert.Equal("Usuario", read.Cliente.Nome);
                 Assert.Equal(evento.Evento_ID, read.Evento.Evento_ID);
             }

@@ -13,7 +13,7 @@ namespace Data.Tests
     /// </summary>
     public class RepositoryTests
     {
-        private static T Saved<T>(T obj) where T : class
+        internal static T Saved<T>(T obj) where T : class
         {
             using (var repository = new GenericRepository<T>()) repository.Save(obj);
             return obj;
