@@ -151,8 +151,7 @@ namespace EntityFramework6.Npgsql
 
         private string FromItem(DbExpressionBinding binding)
         {
-            var select = Input(binding, s => true);
-            return select.From;
+            return Input(binding, s => true).From;
         }
 
         private static bool Limited(Select select)
