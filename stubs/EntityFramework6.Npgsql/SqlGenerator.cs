@@ -2,7 +2,6 @@
 // trees, every value as a parameter. Each relational node becomes one SELECT, nested as a derived
 // table only where the outer node could not be merged into it; a row-valued expression becomes its
 // list of columns, each under its path of member names ("" for a scalar).
-using Npgsql;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -220,8 +219,7 @@ namespace EntityFramework6.Npgsql
                     return new Select
                     {
                         From = from,
-                        Columns = new[] { join.Left, join.Right }.SelectMany(input => _variables[input.VariableName]
-                            .Select(c => new Column { Path = c.Path == "" ? input.VariableName : input.VariableName + "." + c.Path, Sql = c.Sql })).ToList(),
+                        Columns = new[] { join.Left, join.Right }.SelectMany(input => Under(input.VariableName, _variables[input.VariableName])).ToList(),
                     };
                 }
                 case DbExpressionKind.GroupBy:
@@ -254,6 +252,11 @@ namespace EntityFramework6.Npgsql
             return string.Join(", ", keys.Select(k => Scalar(k.Expression) + (k.Ascending ? " ASC NULLS FIRST" : " DESC NULLS LAST")));
         }
 
+        private static IEnumerable<Column> Under(string name, IEnumerable<Column> columns)
+        {
+            return columns.Select(c => new Column { Path = c.Path == "" ? name : name + "." + c.Path, Sql = c.Sql });
+        }
+
         private List<Column> Shape(DbExpression expression)
         {
             switch (expression.ExpressionKind)
@@ -272,11 +275,7 @@ namespace EntityFramework6.Npgsql
                     var row = expression.ResultType.EdmType as RowType;
                     if (row == null) break;
                     var arguments = ((DbNewInstanceExpression)expression).Arguments;
-                    return arguments.SelectMany((argument, i) => Shape(argument).Select(c => new Column
-                    {
-                        Path = c.Path == "" ? row.Properties[i].Name : row.Properties[i].Name + "." + c.Path,
-                        Sql = c.Sql,
-                    })).ToList();
+                    return arguments.SelectMany((argument, i) => Under(row.Properties[i].Name, Shape(argument))).ToList();
                 }
             }
             return new List<Column> { new Column { Path = "", Sql = Scalar(expression) } };
