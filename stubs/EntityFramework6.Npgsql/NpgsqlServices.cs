@@ -82,7 +82,7 @@ namespace EntityFramework6.Npgsql
             return storeItemCollection.GetItems<EntityContainer>().SelectMany(container => container.BaseEntitySets.OfType<T>()).ToArray();
         }
 
-        private static string TableName(EntitySet set)
+        internal static string TableName(EntitySet set)
         {
             return set.Table ?? set.Name;
         }

@@ -84,7 +84,7 @@ namespace EntityFramework6.Npgsql
             var target = (EntitySet)((DbScanExpression)modification.Target.Expression).Target;
             _variables[modification.Target.VariableName] = target.ElementType.Properties
                 .Select(p => new Column { Path = p.Name, Sql = Quote(p.Name) }).ToList();
-            var table = Quote(target.Table ?? target.Name);
+            var table = Quote(NpgsqlServices.TableName(target));
 
             var insert = tree as DbInsertCommandTree;
             if (insert != null)
@@ -168,7 +168,7 @@ namespace EntityFramework6.Npgsql
                     var alias = NewAlias();
                     return new Select
                     {
-                        From = Quote(set.Table ?? set.Name) + " AS " + alias,
+                        From = Quote(NpgsqlServices.TableName(set)) + " AS " + alias,
                         Columns = set.ElementType.Properties.Select(p => new Column { Path = p.Name, Sql = alias + "." + Quote(p.Name) }).ToList(),
                     };
                 }
