@@ -4,6 +4,8 @@
 // EF's command trees (SqlGenerator.cs), and creates the tables of the store model on first use.
 using Npgsql;
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Core.Common;
@@ -87,14 +89,14 @@ namespace EntityFramework6.Npgsql
             return set.Table ?? set.Name;
         }
 
-        private static string Columns(System.Collections.Generic.IEnumerable<EdmMember> columns)
+        private static string Columns(IEnumerable<EdmMember> columns)
         {
             return string.Join(", ", columns.Select(column => SqlGenerator.Quote(column.Name)));
         }
 
         private static object Execute(DbConnection connection, int? commandTimeout, Func<DbCommand, object> run, string sql, params DbParameter[] parameters)
         {
-            var opened = connection.State != System.Data.ConnectionState.Open;
+            var opened = connection.State != ConnectionState.Open;
             if (opened) connection.Open();
             try
             {
