@@ -1,6 +1,7 @@
 using Data.Models;
 using Data.Repositories;
 using System;
+using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Linq;
 using Xunit;
@@ -8,7 +9,7 @@ using Xunit;
 namespace Data.Tests
 {
     /// <summary>
-    /// Each job of GenericRepository against the PostgreSQL that .ci/postgres starts. Every test makes
+    /// Save, query, update and delete through GenericRepository against the PostgreSQL that .ci/postgres starts. Every test makes
     /// its own rows, with names no other run shares, so none assumes an empty database.
     /// </summary>
     public class RepositoryTests
@@ -106,7 +107,7 @@ namespace Data.Tests
             var item = new CarrinhoItem { Nome = Unique("Retry"), Produto_ID = produto.Produto_ID + 1000000 };
 
             Assert.Throws<DbUpdateException>(() => repository.Save(item));
-            Assert.Equal(System.Data.Entity.EntityState.Added, repository.Context.Entry(item).State);
+            Assert.Equal(EntityState.Added, repository.Context.Entry(item).State);
 
             item.Produto_ID = produto.Produto_ID;
             repository.Save(item);
