@@ -9,8 +9,9 @@ using Xunit;
 namespace Data.Tests
 {
     /// <summary>
-    /// Save, query, update and delete through GenericRepository against the PostgreSQL that .ci/postgres starts. Every test makes
-    /// its own rows, with names no other run shares, so none assumes an empty database.
+    /// Save, query, update and delete through GenericRepository against the PostgreSQL that
+    /// .ci/postgres starts. Every test makes its own rows, with names no other run shares, so none
+    /// assumes an empty database.
     /// </summary>
     public class RepositoryTests
     {
